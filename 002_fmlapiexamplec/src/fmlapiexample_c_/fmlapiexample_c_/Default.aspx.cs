@@ -33,7 +33,7 @@ namespace FormulatorAPIExample
          int w = 0, h = 0, xDpiCm = 0;  // [out]
          uint format = 0;         // [out]
          Object buffAddr = new Object();  // [out]
-         MyFormula.ExportImage2BitmapInfo( ref w, ref h, ref xDpiCm, ref format, ref buffAddr );
+         MyFormula.ExportImage2BitmapInfo( out w, out h, out xDpiCm, out format, out buffAddr );
 
          unsafe
          {
@@ -43,7 +43,7 @@ namespace FormulatorAPIExample
             {
                IntPtr pBuffer = (IntPtr)System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement( (System.Array)buffAddr, 0 );  
                Bitmap NewBitmap = new Bitmap( w, h, xDpiCm, (System.Drawing.Imaging.PixelFormat)format, (IntPtr)pBuffer );
-               MyFormula.GetBackgroundColor(ref theBackGroundColorAndTransparency);
+               MyFormula.GetBackgroundColor(out theBackGroundColorAndTransparency);
                imageBackgroundColor = ColorTranslator.FromWin32((int)theBackGroundColorAndTransparency);
                NewBitmap.Save( OutputMemoryStream, System.Drawing.Imaging.ImageFormat.Gif );
             }
