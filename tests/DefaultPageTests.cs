@@ -35,6 +35,7 @@ namespace FormulatorAPIExample.Tests
                Assert.Equal( "image/gif", response.ContentType );
                MemoryStream body = new MemoryStream();
                response.GetResponseStream().CopyTo( body );
+               body.Position = 0;
                using ( Bitmap image = new Bitmap( body ) )
                {
                   bool background = false, ink = false;

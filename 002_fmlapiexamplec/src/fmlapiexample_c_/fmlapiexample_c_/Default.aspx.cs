@@ -63,6 +63,7 @@ namespace FormulatorAPIExample
       private MemoryStream MakeTransparent( MemoryStream origBitmapMemoryStream, Color transparentColor )
       {
          int ColorArgb = transparentColor.ToArgb();
+         origBitmapMemoryStream.Position = 0;
 
          using ( Bitmap origBitmap = new Bitmap( origBitmapMemoryStream ) )
          {
