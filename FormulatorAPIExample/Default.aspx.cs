@@ -30,10 +30,10 @@ namespace FormulatorAPIExample
          FmlObj MyFormula = new FmlObj();
          MyFormula.SetMathML( MathMLstr );
 
-         int w = 0, h = 0, xDpiCm = 0;  // [out]
+         int w = 0, h = 0, stride = 0;  // [out]
          uint format = 0;         // [out]
          Object buffAddr = new Object();  // [out]
-         MyFormula.ExportImage2BitmapInfo( out w, out h, out xDpiCm, out format, out buffAddr );
+         MyFormula.ExportImage2BitmapInfo( out w, out h, out stride, out format, out buffAddr );
 
          unsafe
          {
@@ -41,8 +41,8 @@ namespace FormulatorAPIExample
             MemoryStream OutputMemoryStream = new MemoryStream();
             try
             {
-               IntPtr pBuffer = (IntPtr)System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement( (System.Array)buffAddr, 0 );  
-               Bitmap NewBitmap = new Bitmap( w, h, xDpiCm, (System.Drawing.Imaging.PixelFormat)format, (IntPtr)pBuffer );
+               IntPtr pBuffer = System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement( (System.Array)buffAddr, 0 );  
+               Bitmap NewBitmap = new Bitmap( w, h, stride, (System.Drawing.Imaging.PixelFormat)format, pBuffer );
                MyFormula.GetBackgroundColor(out theBackGroundColorAndTransparency);
                imageBackgroundColor = ColorTranslator.FromWin32((int)theBackGroundColorAndTransparency);
                NewBitmap.Save( OutputMemoryStream, System.Drawing.Imaging.ImageFormat.Gif );
