@@ -19,7 +19,7 @@ namespace fmlapiLib {
     
     internal sealed partial class _IFmlObjEvents_EventProvider {
         public void Finalize() {
-            if ((this.m_ConnectionPoint != null)) {
+            if (this.m_ConnectionPoint != null) {
                 foreach (_IFmlObjEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                 }
