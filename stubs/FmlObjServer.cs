@@ -82,8 +82,8 @@ namespace FmlapiStub
       public void GetRightIndent( out int plValue ) { throw new NotImplementedException(); }
       public void SetShowInvisibleElements( int lValue ) { throw new NotImplementedException(); }
       public void GetShowInvisibleElements( out int plValue ) { throw new NotImplementedException(); }
-      public void SetStyleFaceName( int nStyle, string bstrMathML ) { throw new NotImplementedException(); }
-      public void GetStyleFaceName( int nStyle, out string pbstrMathML ) { throw new NotImplementedException(); }
+      public void SetStyleFaceName( int nStyle, string bstrFaceName ) { throw new NotImplementedException(); }
+      public void GetStyleFaceName( int nStyle, out string pbstrFaceName ) { throw new NotImplementedException(); }
       public void SetStyleBold( int nStyle, int lValue ) { throw new NotImplementedException(); }
       public void GetStyleBold( int nStyle, out int plValue ) { throw new NotImplementedException(); }
       public void SetStyleItalic( int nStyle, int lValue ) { throw new NotImplementedException(); }
