@@ -32,16 +32,16 @@ namespace FormulatorAPIExample
 
          int w = 0, h = 0, stride = 0;  // [out]
          uint format = 0;         // [out]
-         Object buffAddr = new Object();  // [out]
-         MyFormula.ExportImage2BitmapInfo( out w, out h, out stride, out format, out buffAddr );
+         Object buffer = new Object();  // [out]
+         MyFormula.ExportImage2BitmapInfo( out w, out h, out stride, out format, out buffer );
 
          unsafe
          {
-            System.Runtime.InteropServices.GCHandle bufferHandle = System.Runtime.InteropServices.GCHandle.Alloc( buffAddr, System.Runtime.InteropServices.GCHandleType.Pinned );
+            System.Runtime.InteropServices.GCHandle bufferHandle = System.Runtime.InteropServices.GCHandle.Alloc( buffer, System.Runtime.InteropServices.GCHandleType.Pinned );
             MemoryStream OutputMemoryStream = new MemoryStream();
             try
             {
-               IntPtr pBuffer = System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement( (System.Array)buffAddr, 0 );  
+               IntPtr pBuffer = System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement( (System.Array)buffer, 0 );  
                Bitmap NewBitmap = new Bitmap( w, h, stride, (System.Drawing.Imaging.PixelFormat)format, pBuffer );
                MyFormula.GetBackgroundColor(out theBackGroundColorAndTransparency);
                imageBackgroundColor = ColorTranslator.FromWin32((int)theBackGroundColorAndTransparency);
